@@ -17,8 +17,8 @@ namespace MKStudio.UI
 
 public static class EasyMessageBox
 {
-    // Open boxes, the newest last; each holds its shown buttons.
-    internal static readonly List<List<(string label, Action onTap)>> boxes = new List<List<(string, Action)>>();
+    // Open boxes, the newest last, each with its one shown button.
+    internal static readonly List<(string label, Action onTap)> boxes = new List<(string, Action)>();
 
     // The callers pass null or false for the three unnamed options, which this replacement does not use.
     public static void Show(string message, object option1 = null, object option2 = null, string title = null,
@@ -29,18 +29,18 @@ public static class EasyMessageBox
         MessageBox.MultipleCallBehaviours multipleCallBehaviours = MessageBox.MultipleCallBehaviours.ShowNewInstance)
     {
         // Buttons.Button1 shows button 1 only.
-        var shown = new List<(string label, Action onTap)> { (button1Label, onTapButton1) };
-        boxes.Add(shown);
+        boxes.Add((button1Label, onTapButton1));
         Console.WriteLine($"message: {title} | {message.Replace(Environment.NewLine, "\\n")} | {button1Label}");
     }
 
     // Host side: taps the label on the newest open box that shows it; false when none does.
     public static bool Tap(string label)
     {
-        var box = boxes.FindLast(b => b.Exists(button => button.label == label));
-        if (box == null) return false;
-        boxes.Remove(box);
-        box.Find(button => button.label == label).onTap?.Invoke();
+        var index = boxes.FindLastIndex(box => box.label == label);
+        if (index < 0) return false;
+        var onTap = boxes[index].onTap;
+        boxes.RemoveAt(index);
+        onTap?.Invoke();
         return true;
     }
 }
