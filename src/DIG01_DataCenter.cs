@@ -72,9 +72,8 @@ public class DIG01_DataCenter : MonoBehaviour
 
     public void DataCenter_SaveInitialize()
     {
-        // This adds a new component each time it is called, so repeated resets stack components on
-        // this object.
-        var newData = this.gameObject.AddComponent<DIG01_DataCenter>();
+        // Resets this component's own values, so repeated resets add no components.
+        var newData = this;
         newData.CreateNewData();
 
         ES3.Save<bool>("ChapterFlg_1", newData.ChapterFlg_1);

@@ -39,7 +39,6 @@ public class InitializeButton : MonoBehaviour
         // オーディオ
         messageBoxAudioSource.PlayOneShot(MessageBoxSound);
 
-        // Only the Button1 option is chosen, so the Cancel callback may never be shown.
         EasyMessageBox.Show(
             message: "セーブデータを初期化しますか？",
             title: "CAUTION!",
@@ -56,7 +55,7 @@ public class InitializeButton : MonoBehaviour
                 // なにもせず戻る
                 messageBoxAudioSource.PlayOneShot(CancelButtonSound);
             },
-            buttons: MKStudio.UI.MessageBox.Buttons.Button1,      // ボタン数
+            buttons: MKStudio.UI.MessageBox.Buttons.Button1And2,      // ボタン数
             inAnimationType: MKStudio.UI.MessageBox.InAnimationTypes.Popup,   // 出現時アニメーション
             messageLayout: MKStudio.UI.MessageBox.MessageLayout.Horizontal,   // ボタンの配置を横長にする
             multipleCallBehaviours: MKStudio.UI.MessageBox.MultipleCallBehaviours.ShowNewInstance // 描画の設定

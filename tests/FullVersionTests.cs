@@ -126,9 +126,11 @@ public class FullVersionTests : GameTest
         Save(4);
         ToMenu();
         var ask = Do("press InitializeButton");
-        Assert.Contains("sound: MessageBoxSound\nmessage: CAUTION! | セーブデータを初期化しますか？ | OK", ask);
+        Assert.Contains("sound: MessageBoxSound\nmessage: CAUTION! | セーブデータを初期化しますか？ | OK | Cancel", ask);
+        Assert.Equal("sound: CancelButtonSound\n", Do("press Cancel", "wait 1.1"));
+        Assert.True(ES3.Load<bool>("ChapterFlg_4"));
 
-        var ok = Do("press OK", "wait 1.1");
+        var ok = Do("press InitializeButton", "press OK", "wait 1.1");
         Assert.Contains("sound: OKButtonSound\nscene: 01_Start", ok);
         Assert.True(ES3.Load<bool>("ChapterFlg_1"));
         Assert.False(ES3.Load<bool>("ChapterFlg_2"));
