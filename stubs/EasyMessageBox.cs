@@ -30,10 +30,10 @@ public static class EasyMessageBox
         MessageBox.MultipleCallBehaviours multipleCallBehaviours = MessageBox.MultipleCallBehaviours.ShowNewInstance)
     {
         // Buttons.Button1 shows button 1 only; Button1And2 shows buttons 1 and 2.
-        var shown = buttons == MessageBox.Buttons.Button1 ? new[] { (button1Label, onTapButton1) }
+        (string label, Action onTap)[] shown = buttons == MessageBox.Buttons.Button1 ? new[] { (button1Label, onTapButton1) }
             : new[] { (button1Label, onTapButton1), (button2Label, onTapButton2) };
         boxes.Add(shown);
-        Console.WriteLine($"message: {title} | {message.Replace(Environment.NewLine, "\\n")} | {string.Join(" | ", shown.Select(b => b.Item1))}");
+        Console.WriteLine($"message: {title} | {message.Replace(Environment.NewLine, "\\n")} | {string.Join(" | ", shown.Select(b => b.label))}");
     }
 
     // Host side: taps the label on the newest open box that shows it; false when none does.
