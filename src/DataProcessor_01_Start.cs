@@ -14,7 +14,7 @@ public class DataProcessor_01_Start : MonoBehaviour
     public GameObject DataCenter;      // データセンターへアクセス
     private GameObject canvas;
     private Image whiteImage;
-    private Color alphaAAA;
+    private Color alphaStep;
     // オーディオクリップ
     public AudioClip CreditButtonSound;
     private AudioSource creditButtonAudioSource;
@@ -64,7 +64,7 @@ public class DataProcessor_01_Start : MonoBehaviour
 
 
         // フェードアウト素材
-        alphaAAA = new Color(0f, 0f, 0f, 0.01f);
+        alphaStep = new Color(0f, 0f, 0f, 0.01f);
         if (GameObject.Find("PushStartImage") != null)
         {
             // whiteImage stays null if PushStartImage is missing, and Update then dereferences it.
@@ -83,7 +83,7 @@ public class DataProcessor_01_Start : MonoBehaviour
             // フェードを行う
             if (whiteImage.color.a > 0)
             {
-                whiteImage.color -= alphaAAA;
+                whiteImage.color -= alphaStep;
             }
             // 遅延させて画像遷移
             if (whiteImage.color.a <= 0 && Input.GetMouseButtonDown(0))
@@ -104,7 +104,7 @@ public class DataProcessor_01_Start : MonoBehaviour
             // フェードを行う
             if (whiteImage.color.a < 1)
             {
-                whiteImage.color += alphaAAA;
+                whiteImage.color += alphaStep;
             }
             // 遅延させて画像遷移
             if (whiteImage.color.a >= 1 && SceneChangeFlg)

@@ -12,7 +12,7 @@ public class Event2_Processor : MonoBehaviour {
     //画面の切り替わり
     private bool fadeFlg = false;
 
-    private Color alphaAAA;
+    private Color alphaStep;
 
     GameObject fadeImageObj = null;
     private Image fadeImage = null;
@@ -37,7 +37,7 @@ public class Event2_Processor : MonoBehaviour {
         }
 
         // Fade-out step per frame; from alpha 0 it takes 100 frames to reach full black.
-        alphaAAA = new Color(0, 0, 0, 0.01f);
+        alphaStep = new Color(0, 0, 0, 0.01f);
 
         fadeImage = GameObject.Find("FadeImage").GetComponent<Image>();
         fadeImageObj = GameObject.Find("FadeImage");
@@ -52,7 +52,7 @@ public class Event2_Processor : MonoBehaviour {
         {
             fadeImageObj.SetActive(true);
 
-            if (fadeImage.color.a < 1f) fadeImage.color += alphaAAA;
+            if (fadeImage.color.a < 1f) fadeImage.color += alphaStep;
 
             // The menu loads only once the screen is fully black; clearing the flag first stops a
             // second load.

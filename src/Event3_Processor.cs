@@ -13,7 +13,7 @@ public class Event3_Processor : MonoBehaviour
     private bool fadeFlg;
 
     //透明度
-    private Color alphaAAA;
+    private Color alphaStep;
 
     //フェード画像
     private GameObject fadeImageObj;
@@ -46,7 +46,7 @@ public class Event3_Processor : MonoBehaviour
 
 
         //透明度
-        alphaAAA=new Color(0,0,0,0.01f);
+        alphaStep=new Color(0,0,0,0.01f);
 
         // フェード画像取得
         fadeImage=GameObject.Find("FadeImage").GetComponent<Image>();
@@ -71,7 +71,7 @@ public class Event3_Processor : MonoBehaviour
             if (fadeImage.color.a<1)
             {
                 //フェードイメージの透明度を徐々に上げていく。
-                fadeImage.color+=alphaAAA;
+                fadeImage.color+=alphaStep;
             }
 
             //フェードImageが不透明になったら…

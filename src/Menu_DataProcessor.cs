@@ -27,7 +27,7 @@ public class Menu_DataProcessor : MonoBehaviour {
     //フェード要素
     GameObject fadeImageObj = null;
     private Image fadeImage = null;
-    private Color alphaAAA;
+    private Color alphaStep;
     private Color colorNone;
 
     // Use this for initialization
@@ -45,7 +45,7 @@ public class Menu_DataProcessor : MonoBehaviour {
         fadeImageObj.SetActive(false);
 
         // Fade-in step per frame; from alpha 1 the fade takes 20 frames (1 / 0.05).
-        alphaAAA = new Color(0, 0, 0, 0.05f);
+        alphaStep = new Color(0, 0, 0, 0.05f);
 
         messageBoxAudioSource = this.GetComponent<AudioSource>();
 
@@ -306,7 +306,7 @@ public class Menu_DataProcessor : MonoBehaviour {
             fadeImageObj.SetActive(true);
 
             // Subtracting a colour also lowers R, G and B, but black is already at 0 there.
-            if (fadeImage.color.a > 0) fadeImage.color -= alphaAAA;
+            if (fadeImage.color.a > 0) fadeImage.color -= alphaStep;
 
 
 

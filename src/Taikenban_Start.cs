@@ -20,7 +20,7 @@ public class Taikenban_Start : MonoBehaviour
     private Image whiteImage;
 
     //透明度
-    private Color alphaAAA;
+    private Color alphaStep;
 
     // ボタン音
     public AudioClip CreditButtonSoundz;
@@ -54,7 +54,7 @@ public class Taikenban_Start : MonoBehaviour
         canvas.SetActive(true);
 
         //透明度設定
-        alphaAAA=new Color(0,0,0,0.01f);
+        alphaStep=new Color(0,0,0,0.01f);
 
 
         // The canvas is active again here, so GameObject.Find can reach its children.
@@ -77,7 +77,7 @@ public class Taikenban_Start : MonoBehaviour
             if (whiteImage.color.a > 0)
             {
                 //白スクリーンの透明度を徐々に下げていく。
-                whiteImage.color-=alphaAAA;
+                whiteImage.color-=alphaStep;
             }
 
             //白スクリーンの透明度が0以下になり、クリックされたら…
@@ -104,7 +104,7 @@ public class Taikenban_Start : MonoBehaviour
             if (whiteImage.color.a<1)
             {
                 //透明度を徐々に上げていく。
-                whiteImage.color+=alphaAAA;
+                whiteImage.color+=alphaStep;
             }
 
             //ホワイトスクリーンが不透明になったら…

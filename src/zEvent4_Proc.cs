@@ -11,7 +11,7 @@ public class zEvent4_Proc : MonoBehaviour
     private bool fadeFlg;
 
     //透明度
-    private Color alphaAAA;
+    private Color alphaStep;
 
     //フェード画像
     private GameObject fadeImageObj;
@@ -24,7 +24,7 @@ public class zEvent4_Proc : MonoBehaviour
     void Start()
     {
         //透明度
-        alphaAAA=new Color(0,0,0,0.01f);
+        alphaStep=new Color(0,0,0,0.01f);
 
         // フェード画像取得
         fadeImage=GameObject.Find("FadeImage").GetComponent<Image>();
@@ -51,7 +51,7 @@ public class zEvent4_Proc : MonoBehaviour
             if(fadeImage.color.a<1){
 
                 //フェードイメージの透明度を徐々に上げていく。
-                fadeImage.color+=alphaAAA;
+                fadeImage.color+=alphaStep;
             }
 
             //フェードImageが不透明になったら…

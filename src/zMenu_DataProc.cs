@@ -24,7 +24,7 @@ public class zMenu_DataProc : MonoBehaviour
     private Image fadeImage;
 
     //透明度
-    private Color alphaAAA;
+    private Color alphaStep;
 
     //フェードフラグ
     private bool fadeFlg=true;
@@ -51,7 +51,7 @@ public class zMenu_DataProc : MonoBehaviour
         fadeImageObj.SetActive(false);
 
         //透明度
-        alphaAAA=new Color(0,0,0,0.05f);
+        alphaStep=new Color(0,0,0,0.05f);
 
 
 
@@ -88,7 +88,7 @@ public class zMenu_DataProc : MonoBehaviour
             if (fadeImage.color.a>0)
             {
                 //フェードイメージの透明度を徐々に下げていく。
-                fadeImage.color-=alphaAAA;
+                fadeImage.color-=alphaStep;
             }
 
             //フェードImageの透明度が0に近ずいたら…
