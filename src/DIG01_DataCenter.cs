@@ -73,19 +73,18 @@ public class DIG01_DataCenter : MonoBehaviour
     public void DataCenter_SaveInitialize()
     {
         // Resets this component's own values, so repeated resets add no components.
-        var newData = this;
-        newData.CreateNewData();
+        CreateNewData();
 
-        ES3.Save<bool>("ChapterFlg_1", newData.ChapterFlg_1);
+        ES3.Save<bool>("ChapterFlg_1", ChapterFlg_1);
         // Keys 2 and 3 receive each other's values; both are false after CreateNewData, so the
         // saved result is the same.
-        ES3.Save<bool>("ChapterFlg_3", newData.ChapterFlg_2);
-        ES3.Save<bool>("ChapterFlg_2", newData.ChapterFlg_3);
-        ES3.Save<bool>("ChapterFlg_4", newData.ChapterFlg_4);
-        ES3.Save<bool>("ChapterFlg_5", newData.ChapterFlg_5);
-        ES3.Save<bool>("ChapterFlg_6", newData.ChapterFlg_6);
-        ES3.Save<bool>("ChapterFlg_7", newData.ChapterFlg_7);
-        ES3.Save<int>("NewOpen", newData.NewOpen);
+        ES3.Save<bool>("ChapterFlg_3", ChapterFlg_2);
+        ES3.Save<bool>("ChapterFlg_2", ChapterFlg_3);
+        ES3.Save<bool>("ChapterFlg_4", ChapterFlg_4);
+        ES3.Save<bool>("ChapterFlg_5", ChapterFlg_5);
+        ES3.Save<bool>("ChapterFlg_6", ChapterFlg_6);
+        ES3.Save<bool>("ChapterFlg_7", ChapterFlg_7);
+        ES3.Save<int>("NewOpen", NewOpen);
 
     }
 

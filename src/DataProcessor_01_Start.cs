@@ -43,8 +43,6 @@ public class DataProcessor_01_Start : MonoBehaviour
         DataCenter.AddComponent<DIG01_DataCenter>().CreateNewData();
         gameObject.AddComponent<DIG01_DataCenter>().CreateNewData();
 
-        var doom = DataCenter.GetComponent<DIG01_DataCenter>();
-
         // ダミー代入
         ES3.Save<int>("damii", 1);
 
