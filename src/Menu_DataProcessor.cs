@@ -89,9 +89,8 @@ public class Menu_DataProcessor : MonoBehaviour {
                 dataCenter.NewOpen = 0;
                 GameObject.Find("DataCenter").GetComponent<DIG01_DataCenter>().DataCenter_Save(GameObject.Find("DataCenter"));
 
-                // Invoke calls by method name, so renaming OpenButton2 to OpenButton8 breaks the
-                // message without a compile error. The one-second delay leaves time for the
-                // fade-in to run first.
+                // Invoke calls by method name, so renaming OpenButton2 breaks the message without a
+                // compile error. The one-second delay leaves time for the fade-in to run first.
                 Invoke("OpenButton2", 1f);
 
                 break;
